@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml;
-using SwfDotNet.IO.ByteCode;
 using SwfDotNet.IO.Utils;
 
 namespace SwfDotNet.IO.Tags

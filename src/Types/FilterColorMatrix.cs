@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using SwfDotNet.IO.ByteCode;
 using SwfDotNet.IO.Utils;
 
 namespace SwfDotNet.IO.Tags.Types

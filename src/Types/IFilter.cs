@@ -1,4 +1,3 @@
-using SwfDotNet.IO.ByteCode;
 using SwfDotNet.IO.Utils;
 
 namespace SwfDotNet.IO.Tags.Types
