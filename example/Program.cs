@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using SwfDotNet.IO.Tags;
+using SwfDotNet.IO.Tags.Types;
 using SwfDotNet.IO.Utils;
 
 namespace Example
@@ -19,6 +20,16 @@ namespace Example
 			EnableTelemetryTag read = new EnableTelemetryTag();
 			read.ReadData(10, new BufferedBinaryReader(new MemoryStream(tag.Data)));
 			Print(read);
+
+			// An ABC block with empty int, uint and double pools and the strings "hello" and "world".
+			byte[] block = { 16, 0, 46, 0, 0, 0, 0, 3, 5, (byte)'h', (byte)'e', (byte)'l', (byte)'l', (byte)'o', 5, (byte)'w', (byte)'o', (byte)'r', (byte)'l', (byte)'d' };
+			ABCFile abc = new ABCFile();
+			abc.ReadData((uint)block.Length, new BufferedBinaryReader(new MemoryStream(block)));
+			Console.WriteLine("Strings: " + string.Join(", ", abc.StrList));
+			abc.StrList[2] = "there";
+			abc.UpdateData();
+			abc.ReadData((uint)abc.Data.Length, new BufferedBinaryReader(new MemoryStream(abc.Data)));
+			Console.WriteLine("Strings: " + string.Join(", ", abc.StrList));
 		}
 
 		private static void Print(ISwfSerializer serializer)

@@ -39,7 +39,8 @@ namespace SwfDotNet.IO.Tags.Types
       Data = binaryReader.ReadBytes((int)length);
       MemoryStream ms = new MemoryStream(Data);
       BufferedBinaryReader br = new BufferedBinaryReader(ms);
-      br.ReadUInt32();
+      minor_version = br.ReadUInt16();
+      major_version = br.ReadUInt16();
       int n = br.ReadU32();
 
       // Each pool count includes an unstored entry 0, so only n-1 values follow.

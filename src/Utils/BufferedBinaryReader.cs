@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text;
 
 namespace SwfDotNet.IO.Utils
 {
@@ -31,6 +32,31 @@ namespace SwfDotNet.IO.Utils
 				value = (value << 1) | (uint)((bitBuffer >> bitsLeft) & 1);
 			}
 			return value;
+		}
+
+		/// <summary>
+		/// Reads ABC's variable-length integer: 7 bits a byte, low-order group first, at most 5 bytes.
+		/// </summary>
+		public int ReadU32()
+		{
+			int value = 0;
+			for (int i = 0; i < 5; i++)
+			{
+				byte b = ReadByte();
+				value |= (b & 0x7F) << (7 * i);
+				if ((b & 0x80) == 0)
+					break;
+			}
+			return value;
+		}
+
+		/// <summary>
+		/// Reads a ReadU32 byte count, then that many bytes of UTF-8.
+		/// </summary>
+		public string ReadStringInfo()
+		{
+			int length = ReadU32();
+			return Encoding.UTF8.GetString(ReadBytes(length));
 		}
 
 	}

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text;
 
 namespace SwfDotNet.IO.Utils
 {
@@ -32,5 +33,31 @@ namespace SwfDotNet.IO.Utils
 			}
 		}
 
+		/// <summary>
+		/// Writes ABC's variable-length integer, the mirror of BufferedBinaryReader.ReadU32.
+		/// </summary>
+		public void WriteU32(int value)
+		{
+			uint rest = (uint)value;
+			do
+			{
+				byte b = (byte)(rest & 0x7F);
+				rest >>= 7;
+				if (rest != 0)
+					b |= 0x80;
+				Write(b);
+			}
+			while (rest != 0);
+		}
+
+		/// <summary>
+		/// Writes the UTF-8 byte count with WriteU32, then the bytes.
+		/// </summary>
+		public void WriteStringInfo(string value)
+		{
+			byte[] bytes = Encoding.UTF8.GetBytes(value);
+			WriteU32(bytes.Length);
+			Write(bytes);
+		}
 	}
 }
