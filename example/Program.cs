@@ -30,6 +30,15 @@ namespace Example
 			abc.UpdateData();
 			abc.ReadData((uint)abc.Data.Length, new BufferedBinaryReader(new MemoryStream(abc.Data)));
 			Console.WriteLine("Strings: " + string.Join(", ", abc.StrList));
+
+			// An identity colour matrix of 20 floats.
+			MemoryStream matrix = new MemoryStream();
+			BufferedBinaryWriter writer = new BufferedBinaryWriter(matrix);
+			for (int i = 0; i < 20; i++)
+				writer.Write(i % 6 == 0 ? 1f : 0f);
+			FilterColorMatrix filter = new FilterColorMatrix();
+			filter.ReadData(new BufferedBinaryReader(new MemoryStream(matrix.ToArray())));
+			Print(filter);
 		}
 
 		private static void Print(ISwfSerializer serializer)

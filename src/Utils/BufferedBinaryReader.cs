@@ -59,5 +59,12 @@ namespace SwfDotNet.IO.Utils
 			return Encoding.UTF8.GetString(ReadBytes(length));
 		}
 
+		/// <summary>
+		/// Reads a little-endian IEEE single.
+		/// </summary>
+		public float ReadFloat()
+		{
+			return ReadSingle();
+		}
 	}
 }
