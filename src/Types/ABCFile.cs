@@ -31,8 +31,8 @@ namespace SwfDotNet.IO.Tags.Types
       set;
     }
 
-    private long sbegin;
-    private long send;
+    private long stringPoolStart;
+    private long stringPoolEnd;
 
     public void ReadData(uint length, BufferedBinaryReader binaryReader)
     {
@@ -54,9 +54,9 @@ namespace SwfDotNet.IO.Tags.Types
       n = br.ReadU32();
       for (int i = 1; i < n; i++)
         br.ReadDouble();
-      // The string pool runs from here to send. UpdateData copies every byte outside that range
+      // The string pool runs from here to stringPoolEnd. UpdateData copies every byte outside that range
       // unchanged and rewrites only the pool.
-      sbegin = br.BaseStream.Position;
+      stringPoolStart = br.BaseStream.Position;
 
       n = br.ReadU32();
       List<string> StrList = new List<string>();
@@ -67,23 +67,23 @@ namespace SwfDotNet.IO.Tags.Types
       {
         StrList.Add(br.ReadStringInfo());
       }
-      send = br.BaseStream.Position;
+      stringPoolEnd = br.BaseStream.Position;
       this.StrList = StrList;
     }
 
     public void UpdateData()
     {
       MemoryStream ms = new MemoryStream();
-      BufferedBinaryWriter br = new BufferedBinaryWriter(ms);
-      br.Write(Data, 0, (int)sbegin);
-      br.WriteU32(StrList.Count);
+      BufferedBinaryWriter writer = new BufferedBinaryWriter(ms);
+      writer.Write(Data, 0, (int)stringPoolStart);
+      writer.WriteU32(StrList.Count);
       for (int i=1; i<StrList.Count; i++)
       {
-        br.WriteStringInfo(StrList[i]);
+        writer.WriteStringInfo(StrList[i]);
       }
-      br.Write(Data, (int)send, Data.Length - (int)send);
+      writer.Write(Data, (int)stringPoolEnd, Data.Length - (int)stringPoolEnd);
       Data = ms.ToArray();
-      br.Close();
+      writer.Close();
     }
 
   }
