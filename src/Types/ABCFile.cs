@@ -59,7 +59,7 @@ namespace SwfDotNet.IO.Tags.Types
       stringPoolStart = br.BaseStream.Position;
 
       n = br.ReadU32();
-      List<string> StrList = new List<string>();
+      StrList = new List<string>();
       // This empty entry stands for that unstored index 0. UpdateData never writes it back, so the
       // count it writes equals StrList.Count.
       StrList.Add("");
@@ -68,7 +68,6 @@ namespace SwfDotNet.IO.Tags.Types
         StrList.Add(br.ReadStringInfo());
       }
       stringPoolEnd = br.BaseStream.Position;
-      this.StrList = StrList;
     }
 
     public void UpdateData()
